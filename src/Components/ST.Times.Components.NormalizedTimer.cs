@@ -2,7 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using ST.Times.Domain;
 
@@ -26,6 +25,23 @@ public class NormalizedTimer : Il2CppSystem.Object
         void** ptr2 = (void**)0;
         IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, ref ptr);
         Il2CppException.RaiseExceptionIfNecessary(ptr);
+    }
+
+    /// <summary>
+    /// Whether curTime / maxTime has reached normalizedTime, as the native body decides.
+    /// </summary>
+    [Il2CppInterop.Common.Attributes.CallerCount(0)]
+    public unsafe bool Execute(float curTime, float maxTime, float normalizedTime)
+    {
+        IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
+        IntPtr ptr = (IntPtr)0;
+        void** ptr2 = stackalloc void*[3];
+        ptr2[0] = &curTime;
+        ptr2[1] = &maxTime;
+        ptr2[2] = &normalizedTime;
+        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Boolean_Single_Single_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, ref ptr);
+        Il2CppException.RaiseExceptionIfNecessary(ptr);
+        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
     }
 
     /// <summary>

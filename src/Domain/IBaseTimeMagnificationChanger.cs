@@ -1,19 +1,29 @@
 using System;
+using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 
 namespace ST.Times.Domain
 {
     /// <summary>
-    /// Managed proxy for a native interface; only the method handle is resolved here, and no
-    /// managed method is shown that calls it, so base time speed cannot be changed through this
-    /// class.
+    /// Managed proxy for the native interface that sets a time source's base time speed; the call
+    /// dispatches through the native object's own implementation.
     /// </summary>
     public class IBaseTimeMagnificationChanger : Il2CppObjectBase
     {
         private static readonly IntPtr NativeMethodInfoPtr_ChangeBaseTimeMagnification_Public_Abstract_Virtual_New_Void_Single_0;
+
+        [CallerCount(0)]
+        public virtual unsafe void ChangeBaseTimeMagnification(float timeMagnification)
+        {
+            IntPtr* ptr = stackalloc IntPtr[1];
+            *ptr = (IntPtr)(&timeMagnification);
+            IntPtr intPtr;
+            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(base.Pointer, IBaseTimeMagnificationChanger.NativeMethodInfoPtr_ChangeBaseTimeMagnification_Public_Abstract_Virtual_New_Void_Single_0), base.Pointer, (void**)ptr, ref intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        }
 
         static IBaseTimeMagnificationChanger()
         {

@@ -1,9 +1,7 @@
 using System;
 using Il2CppInterop.Common.Attributes;
-using Il2CppInterop.Common.XrefScans;
 using Il2CppInterop.Runtime;
 using Il2CppInterop.Runtime.InteropTypes;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 
 namespace ST.Times.Domain
@@ -61,6 +59,32 @@ namespace ST.Times.Domain
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
 
+        [CallerCount(0)]
+        public unsafe void SetMaxTime(float maxTime)
+        {
+            IntPtr intPtr;
+            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr* value = stackalloc IntPtr[1];
+            *value = (IntPtr)(&maxTime);
+            IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_SetMaxTime_Public_Void_Single_0, base.Pointer, (void**)value, ref intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+        }
+
+        /// <summary>
+        /// Counts down by the time step scaled natively by the time speed; true once no time is left.
+        /// </summary>
+        [CallerCount(0)]
+        public unsafe bool Evaluate(float deltaTime)
+        {
+            IntPtr intPtr;
+            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr* value = stackalloc IntPtr[1];
+            *value = (IntPtr)(&deltaTime);
+            IntPtr obj = IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_Evaluate_Public_Boolean_Single_0, base.Pointer, (void**)value, ref intPtr);
+            Il2CppException.RaiseExceptionIfNecessary(intPtr);
+            return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(obj);
+        }
+
         /// <summary>
         /// CurTime calls the native getter, unlike _curTime, which reads the field memory directly.
         /// </summary>
@@ -100,8 +124,6 @@ namespace ST.Times.Domain
             TimeCounter.NativeFieldInfoPtr__timeMagnificationGetter = IL2CPP.GetIl2CppField(Il2CppClassPointerStore<TimeCounter>.NativeClassPtr, "_timeMagnificationGetter");
             TimeCounter.NativeMethodInfoPtr__ctor_Public_Void_ITimeMagnificationGetter_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeCounter>.NativeClassPtr, 100663306);
             TimeCounter.NativeMethodInfoPtr_ResetTimer_Public_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeCounter>.NativeClassPtr, 100663307);
-            // SetMaxTime and Evaluate are resolved here, but no managed method is shown that calls
-            // them.
             TimeCounter.NativeMethodInfoPtr_SetMaxTime_Public_Void_Single_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeCounter>.NativeClassPtr, 100663308);
             TimeCounter.NativeMethodInfoPtr_Evaluate_Public_Boolean_Single_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeCounter>.NativeClassPtr, 100663309);
             TimeCounter.NativeMethodInfoPtr_get_CurTime_Public_get_Single_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeCounter>.NativeClassPtr, 100663310);

@@ -65,6 +65,28 @@ namespace ST.Times.Domain
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
+		[CallerCount(0)]
+		public unsafe void Start(float maxTime)
+		{
+			Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr intPtr = default;
+			IntPtr* ptr = stackalloc IntPtr[1];
+			*ptr = (IntPtr)(&maxTime);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Start_Public_Void_Single_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		}
+
+		[CallerCount(0)]
+		public unsafe void Evaluate(float deltaTime)
+		{
+			Il2CppObjectBaseToPtrNotNull(this);
+			IntPtr intPtr = default;
+			IntPtr* ptr = stackalloc IntPtr[1];
+			*ptr = (IntPtr)(&deltaTime);
+			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Evaluate_Public_Void_Single_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			Il2CppException.RaiseExceptionIfNecessary(intPtr);
+		}
+
 		[CallerCount(1)]
 		[CachedScanResults(RefRangeStart = 906400, RefRangeEnd = 906401, XrefRangeStart = 906400, XrefRangeEnd = 906400, MetadataInitTokenRva = 0L, MetadataInitFlagRva = 0L)]
 		public unsafe void Finish()
@@ -78,7 +100,7 @@ namespace ST.Times.Domain
 		
 		static TimeLimit()
 		{
-			Il2CppClassPointerStore<TimeLimit>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.Times.ALDETIX.dll", "ST.Times.Domain", "TimeLimit");
+			Il2CppClassPointerStore<TimeLimit>.NativeClassPtr = IL2CPP.GetIl2CppClass("ST.Times.ABR.dll", "ST.Times.Domain", "TimeLimit");
 			// The class must be initialized in the runtime before any field offset or method is
 			// resolved; without it static state in the native type may be unset when the first
 			// call arrives.
@@ -93,7 +115,6 @@ namespace ST.Times.Domain
 			// loaded assembly exactly; a mismatch binds the wrong method or none.
 			TimeLimit.NativeMethodInfoPtr_Initialize_Public_Void_Action_Action_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeLimit>.NativeClassPtr, 100663312);
 			TimeLimit.NativeMethodInfoPtr__ctor_Public_Void_ITimeMagnificationGetter_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeLimit>.NativeClassPtr, 100663313);
-			// Start and Evaluate are resolved here but have no managed wrapper in this class.
 			TimeLimit.NativeMethodInfoPtr_Start_Public_Void_Single_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeLimit>.NativeClassPtr, 100663314);
 			TimeLimit.NativeMethodInfoPtr_Evaluate_Public_Void_Single_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeLimit>.NativeClassPtr, 100663315);
 			TimeLimit.NativeMethodInfoPtr_Finish_Public_Void_0 = IL2CPP.GetIl2CppMethodByToken(Il2CppClassPointerStore<TimeLimit>.NativeClassPtr, 100663316);
