@@ -176,13 +176,16 @@ namespace Il2CppInterop.Runtime.Runtime
             IntPtr exc = IntPtr.Zero;
             IntPtr result = Invoke(GetVirtualMethod(obj, method.Handle), obj, args, ref exc);
             if (exc != IntPtr.Zero)
-                throw (Exception)GCHandle.FromIntPtr(At<IntPtr>(exc, "_managed")).Target;
+                throw Managed<Exception>(exc);
             return result;
         }
 
+        /// <summary>The managed object that a native Action or Exception carries.</summary>
+        private static T Managed<T>(IntPtr obj) where T : class => (T)GCHandle.FromIntPtr(At<IntPtr>(obj, "_managed")).Target;
+
         internal static string DescribeException(IntPtr exc)
         {
-            var e = (Exception)GCHandle.FromIntPtr(At<IntPtr>(exc, "_managed")).Target;
+            var e = Managed<Exception>(exc);
             return $"{e.GetType().FullName}: {e.Message}";
         }
 
@@ -213,7 +216,7 @@ namespace Il2CppInterop.Runtime.Runtime
         internal static void InvokeAction(IntPtr action)
         {
             if (action != IntPtr.Zero)
-                ((System.Action)GCHandle.FromIntPtr(At<IntPtr>(action, "_managed")).Target)();
+                Managed<System.Action>(action)();
         }
 
         internal static void Destroy(IntPtr obj)
