@@ -17,8 +17,7 @@ namespace ST.Times.Domain
         [CallerCount(0)]
         public virtual unsafe void ChangeBaseTimeMagnification(float timeMagnification)
         {
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IntPtr* ptr = stackalloc IntPtr[1];
             *ptr = (IntPtr)(&timeMagnification);
             IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(base.Pointer, IBaseTimeMagnificationChanger.NativeMethodInfoPtr_ChangeBaseTimeMagnification_Public_Abstract_Virtual_New_Void_Single_0), base.Pointer, (void**)ptr, ref intPtr);

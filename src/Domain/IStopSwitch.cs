@@ -25,8 +25,7 @@ namespace ST.Times.Domain
         {
             // The exception slot must start at zero, since a nonzero value after the call is
             // treated as a thrown native exception.
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(base.Pointer, IStopSwitch.NativeMethodInfoPtr_Stop_Public_Abstract_Virtual_New_Void_0), base.Pointer, (void**)null, ref intPtr);
             // Rethrows any native exception as a managed one; without this check a failing Stop
             // would pass silently.
@@ -39,8 +38,7 @@ namespace ST.Times.Domain
         [CallerCount(0)]
         public virtual unsafe void Restart()
         {
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(base.Pointer, IStopSwitch.NativeMethodInfoPtr_Restart_Public_Abstract_Virtual_New_Void_0), base.Pointer, (void**)null, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }

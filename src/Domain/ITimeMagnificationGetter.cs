@@ -18,8 +18,7 @@ namespace ST.Times.Domain
         {
             // The value is boxed by the runtime invoke; unboxing must come only after the
             // exception check, as a failed call returns no usable object.
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IntPtr obj = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(base.Pointer, ITimeMagnificationGetter.NativeMethodInfoPtr_GetTimeMagnification_Public_Abstract_Virtual_New_Single_0), base.Pointer, (void**)null, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
             // Reads the boxed value as a single-precision float, which matches the native return

@@ -36,8 +36,7 @@ namespace ST.Times.Domain
         {
             // Creating the wrapper allocates a native object first, then runs the native
             // constructor on it with the getter as its one argument.
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             // A null getter is passed to native code as a zero pointer rather than rejected here.
             IntPtr* value = stackalloc IntPtr[1];
             *value = ((timeMagnificationGetter != null) ? timeMagnificationGetter.Pointer : IntPtr.Zero);
@@ -53,8 +52,7 @@ namespace ST.Times.Domain
         [CallerCount(16)]
         public unsafe void ResetTimer()
         {
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_ResetTimer_Public_Void_0, base.Pointer, (void**)null, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
@@ -62,8 +60,7 @@ namespace ST.Times.Domain
         [CallerCount(0)]
         public unsafe void SetMaxTime(float maxTime)
         {
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IntPtr* value = stackalloc IntPtr[1];
             *value = (IntPtr)(&maxTime);
             IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_SetMaxTime_Public_Void_Single_0, base.Pointer, (void**)value, ref intPtr);
@@ -76,8 +73,7 @@ namespace ST.Times.Domain
         [CallerCount(0)]
         public unsafe bool Evaluate(float deltaTime)
         {
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IntPtr* value = stackalloc IntPtr[1];
             *value = (IntPtr)(&deltaTime);
             IntPtr obj = IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_Evaluate_Public_Boolean_Single_0, base.Pointer, (void**)value, ref intPtr);
@@ -93,8 +89,7 @@ namespace ST.Times.Domain
             [CallerCount(0)]
             get
             {
-                IntPtr intPtr;
-                *(IntPtr*)(&intPtr) = IntPtr.Zero;
+                IntPtr intPtr = IntPtr.Zero;
                 IntPtr obj = IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_get_CurTime_Public_get_Single_0, base.Pointer, (void**)null, ref intPtr);
                 Il2CppException.RaiseExceptionIfNecessary(intPtr);
                 // Unboxes the returned object as a float after any native exception has been
@@ -107,8 +102,7 @@ namespace ST.Times.Domain
         [CallerCount(3)]
         public unsafe void FillUpTimer()
         {
-            IntPtr intPtr;
-            *(IntPtr*)(&intPtr) = IntPtr.Zero;
+            IntPtr intPtr = IntPtr.Zero;
             IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_FillUpTimer_Public_Void_0, base.Pointer, (void**)null, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
         }
