@@ -21,9 +21,8 @@ public class NormalizedTimer : Il2CppSystem.Object
     [Il2CppInterop.Common.Attributes.CachedScanResults(RefRangeStart = 725, RefRangeEnd = 2589, XrefRangeStart = 725, XrefRangeEnd = 2589, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public unsafe NormalizedTimer() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NormalizedTimer>.NativeClassPtr))
     {
-        IntPtr ptr = (IntPtr)0;
-        void** ptr2 = (void**)0;
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, ref ptr);
+        IntPtr ptr = IntPtr.Zero;
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
         Il2CppException.RaiseExceptionIfNecessary(ptr);
     }
 
@@ -34,12 +33,12 @@ public class NormalizedTimer : Il2CppSystem.Object
     public unsafe bool Execute(float curTime, float maxTime, float normalizedTime)
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        IntPtr ptr = (IntPtr)0;
+        IntPtr ptr = IntPtr.Zero;
         void** ptr2 = stackalloc void*[3];
         ptr2[0] = &curTime;
         ptr2[1] = &maxTime;
         ptr2[2] = &normalizedTime;
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Boolean_Single_Single_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, ref ptr);
+        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Boolean_Single_Single_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr2, ref ptr);
         Il2CppException.RaiseExceptionIfNecessary(ptr);
         return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
     }

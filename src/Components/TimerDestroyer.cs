@@ -21,9 +21,8 @@ public class TimerDestroyer : UnityEngine.MonoBehaviour
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
         // ptr receives any native exception. It is checked right after the invoke so a failure in
         // the native body surfaces here.
-        IntPtr ptr = (IntPtr)0;
-        void** ptr2 = (void**)0;
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Start_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, ref ptr);
+        IntPtr ptr = IntPtr.Zero;
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Start_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
         Il2CppException.RaiseExceptionIfNecessary(ptr);
     }
 
@@ -32,9 +31,8 @@ public class TimerDestroyer : UnityEngine.MonoBehaviour
     public unsafe void Update()
     {
         IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-        IntPtr ptr = (IntPtr)0;
-        void** ptr2 = (void**)0;
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Update_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, ref ptr);
+        IntPtr ptr = IntPtr.Zero;
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Update_Private_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
         Il2CppException.RaiseExceptionIfNecessary(ptr);
     }
 
@@ -46,9 +44,8 @@ public class TimerDestroyer : UnityEngine.MonoBehaviour
     [Il2CppInterop.Common.Attributes.CachedScanResults(RefRangeStart = 0, RefRangeEnd = 0, XrefRangeStart = 0, XrefRangeEnd = 0, MetadataInitTokenRva = 0, MetadataInitFlagRva = 0)]
     public unsafe TimerDestroyer() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<TimerDestroyer>.NativeClassPtr))
     {
-        IntPtr ptr = (IntPtr)0;
-        void** ptr2 = (void**)0;
-        IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr2, ref ptr);
+        IntPtr ptr = IntPtr.Zero;
+        IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref ptr);
         Il2CppException.RaiseExceptionIfNecessary(ptr);
     }
 
