@@ -48,7 +48,7 @@ namespace ST.Times.Domain
 			ptr[1] = Il2CppObjectBaseToPtr(failureAction);
 			// Arguments travel as an array of native object pointers in declaration order: success
 			// first, then failure. Null actions pass as zero pointers.
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Initialize_Public_Void_Action_Action_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Initialize_Public_Void_Action_Action_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
 			// Any exception thrown by the native method comes back through intPtr and is rethrown
 			// here as a managed exception; skipping this would silently swallow failures.
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
@@ -61,7 +61,7 @@ namespace ST.Times.Domain
 			IntPtr intPtr = default;
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = Il2CppObjectBaseToPtr(timeMagnificationGetter);
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr__ctor_Public_Void_ITimeMagnificationGetter_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr__ctor_Public_Void_ITimeMagnificationGetter_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
@@ -72,7 +72,7 @@ namespace ST.Times.Domain
 			IntPtr intPtr = default;
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = (IntPtr)(&maxTime);
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Start_Public_Void_Single_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Start_Public_Void_Single_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
@@ -83,7 +83,7 @@ namespace ST.Times.Domain
 			IntPtr intPtr = default;
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = (IntPtr)(&deltaTime);
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Evaluate_Public_Void_Single_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Evaluate_Public_Void_Single_0, Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 
@@ -94,7 +94,7 @@ namespace ST.Times.Domain
 			Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr intPtr = default;
 			// Finish takes no arguments, so a null argument array is passed.
-			IntPtr intPtr2 = IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Finish_Public_Void_0, Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref intPtr);
+			IL2CPP.il2cpp_runtime_invoke(TimeLimit.NativeMethodInfoPtr_Finish_Public_Void_0, Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref intPtr);
 			Il2CppException.RaiseExceptionIfNecessary(intPtr);
 		}
 		
