@@ -40,7 +40,7 @@ public class NormalizedTimer : Il2CppSystem.Object
         ptr2[2] = &normalizedTime;
         IntPtr intPtr = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Execute_Public_Boolean_Single_Single_Single_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), ptr2, ref ptr);
         Il2CppException.RaiseExceptionIfNecessary(ptr);
-        return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(intPtr);
+        return *(bool*)IL2CPP.il2cpp_object_unbox(intPtr);
     }
 
     /// <summary>

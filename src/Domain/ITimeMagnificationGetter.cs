@@ -23,7 +23,7 @@ namespace ST.Times.Domain
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
             // Reads the boxed value as a single-precision float, which matches the native return
             // type.
-            return *(float*)(void*)IL2CPP.il2cpp_object_unbox(obj);
+            return *(float*)IL2CPP.il2cpp_object_unbox(obj);
         }
 
         static ITimeMagnificationGetter()

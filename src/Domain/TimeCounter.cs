@@ -78,7 +78,7 @@ namespace ST.Times.Domain
             *value = (IntPtr)(&deltaTime);
             IntPtr obj = IL2CPP.il2cpp_runtime_invoke(TimeCounter.NativeMethodInfoPtr_Evaluate_Public_Boolean_Single_0, base.Pointer, (void**)value, ref intPtr);
             Il2CppException.RaiseExceptionIfNecessary(intPtr);
-            return *(bool*)(void*)IL2CPP.il2cpp_object_unbox(obj);
+            return *(bool*)IL2CPP.il2cpp_object_unbox(obj);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace ST.Times.Domain
                 Il2CppException.RaiseExceptionIfNecessary(intPtr);
                 // Unboxes the returned object as a float after any native exception has been
                 // raised.
-                return *(float*)(void*)IL2CPP.il2cpp_object_unbox(obj);
+                return *(float*)IL2CPP.il2cpp_object_unbox(obj);
             }
         }
 
