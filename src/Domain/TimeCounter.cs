@@ -134,13 +134,11 @@ namespace ST.Times.Domain
         {
             get
             {
-                IntPtr intPtr = (IntPtr)((void*)((byte*)(void*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__maxTime)));
-                return *(float*)((void*)intPtr);
+                return *(float*)((byte*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__maxTime));
             }
             set
             {
-                IntPtr intPtr = (IntPtr)((void*)((byte*)(void*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__maxTime)));
-                *(float*)((void*)intPtr) = value;
+                *(float*)((byte*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__maxTime)) = value;
             }
         }
 
@@ -148,13 +146,11 @@ namespace ST.Times.Domain
         {
             get
             {
-                IntPtr intPtr = (IntPtr)((void*)((byte*)(void*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__curTime)));
-                return *(float*)((void*)intPtr);
+                return *(float*)((byte*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__curTime));
             }
             set
             {
-                IntPtr intPtr = (IntPtr)((void*)((byte*)(void*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__curTime)));
-                *(float*)((void*)intPtr) = value;
+                *(float*)((byte*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__curTime)) = value;
             }
         }
 
@@ -166,16 +162,15 @@ namespace ST.Times.Domain
         {
             get
             {
-                IntPtr intPtr = (IntPtr)((void*)((byte*)(void*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__timeMagnificationGetter)));
-                IntPtr intPtr2 = *(IntPtr*)((void*)intPtr);
-                return (intPtr2 == IntPtr.Zero) ? null : new ITimeMagnificationGetter(intPtr2);
+                IntPtr intPtr = *(IntPtr*)((byte*)base.Pointer + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__timeMagnificationGetter));
+                return (intPtr == IntPtr.Zero) ? null : new ITimeMagnificationGetter(intPtr);
             }
             set
             {
                 // Storing a reference field goes through the write barrier so the native garbage
                 // collector sees the new reference; a plain pointer write would bypass it.
                 IntPtr intPtr = base.Pointer;
-                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((void*)((byte*)(void*)intPtr + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__timeMagnificationGetter))), (value != null) ? value.Pointer : IntPtr.Zero);
+                IL2CPP.il2cpp_gc_wbarrier_set_field(intPtr, (IntPtr)((byte*)intPtr + IL2CPP.il2cpp_field_get_offset(TimeCounter.NativeFieldInfoPtr__timeMagnificationGetter)), (value != null) ? value.Pointer : IntPtr.Zero);
             }
         }
     }
