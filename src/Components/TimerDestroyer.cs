@@ -55,8 +55,8 @@ public class TimerDestroyer : UnityEngine.MonoBehaviour
         {
             // The field offset is fetched from the native field handle on every access. The result
             // points into the native object itself.
-            IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_timeMagnificationGetter));
-            IntPtr intPtr = *(IntPtr*)(void*)value;
+            IntPtr fieldAddress = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_timeMagnificationGetter));
+            IntPtr intPtr = *(IntPtr*)fieldAddress;
             ITimeMagnificationGetter result;
             // A zero pointer becomes null rather than a wrapper around nothing.
             if (intPtr == IntPtr.Zero)
@@ -83,14 +83,12 @@ public class TimerDestroyer : UnityEngine.MonoBehaviour
     {
         get
         {
-            IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_curTime));
-            return *(float*)(void*)value;
+            return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_curTime));
         }
         set
         {
             // Float fields hold no reference, so they are written in place without a barrier.
-            IntPtr value2 = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_curTime));
-            *(float*)(void*)value2 = value;
+            *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_curTime)) = value;
         }
     }
 
@@ -98,13 +96,11 @@ public class TimerDestroyer : UnityEngine.MonoBehaviour
     {
         get
         {
-            IntPtr value = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_destroySeconds));
-            return *(float*)(void*)value;
+            return *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_destroySeconds));
         }
         set
         {
-            IntPtr value2 = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_destroySeconds));
-            *(float*)(void*)value2 = value;
+            *(float*)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_destroySeconds)) = value;
         }
     }
 
