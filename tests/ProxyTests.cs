@@ -6,7 +6,7 @@ using Xunit;
 
 namespace ST.Times.Tests
 {
-    public class JobTests
+    public class ProxyTests
     {
         /// <summary>A native time source from the stand-in runtime, at the given base speed.</summary>
         private static IntPtr TimeSource(float speed)
